@@ -1,0 +1,19 @@
+using System;
+using Plugin.Extension.LogEventSinks;
+using Serilog;
+using Serilog.Configuration;
+using Serilog.Events;
+
+namespace Plugin.Extension
+{
+    /// <summary>
+    /// Serilog configuration helper that routes events into the host terminal log through IikoSink.
+    /// </summary>
+    public static class LoggerSinkConfigurationExtensions
+    {
+        public static LoggerConfiguration IikoSink(this LoggerSinkConfiguration loggerConfiguration, IFormatProvider formatProvider = null)
+        {
+            return loggerConfiguration.Sink(new IikoSink(formatProvider));
+        }
+    }
+}
