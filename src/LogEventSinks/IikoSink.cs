@@ -19,13 +19,13 @@ namespace Plugin.Extension.LogEventSinks
             // A null format provider renders with the current culture.
             var message = logEvent.RenderMessage(_formatProvider);
 
-            // Only Error events keep their exception; every other level is logged as message text
+            // Error and Fatal events keep their exception; every other level is logged as message text
             // alone.
-            if (logEvent.Level == LogEventLevel.Error && logEvent.Exception != null)
+            if (logEvent.Level >= LogEventLevel.Error && logEvent.Exception != null)
             {
                 PluginContext.Log.Error(message, logEvent.Exception);
             }
-            else if (logEvent.Level == LogEventLevel.Error)
+            else if (logEvent.Level >= LogEventLevel.Error)
             {
                 PluginContext.Log.Error(message);
             }
@@ -35,8 +35,7 @@ namespace Plugin.Extension.LogEventSinks
             }
             else
             {
-                // Verbose, Debug, Warning and Fatal all land here, so Fatal is written as a
-                // warning, not an error.
+                // Verbose, Debug and Warning land here.
                 PluginContext.Log.Warn(message);
             }
         }
