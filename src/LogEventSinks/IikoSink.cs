@@ -9,7 +9,7 @@ namespace Plugin.Extension.LogEventSinks
     {
         private readonly IFormatProvider _formatProvider;
 
-        public  IikoSink(IFormatProvider formatProvider)
+        public IikoSink(IFormatProvider formatProvider)
         {
             _formatProvider = formatProvider;
         }
